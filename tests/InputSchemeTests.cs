@@ -24,6 +24,7 @@ public class InputSchemeTests
 		controller.pauseMenu.enabled = true;
 		Input.SetFrame(KeyCode.Mouse1);
 		Assert.False(second.WentDown() || second.IsDown());
+		Assert.True(second.WentUp());
 		Input.SetFrame(KeyCode.Mouse1, KeyCode.Space);
 		Assert.True(second.WentDown());
 	}
