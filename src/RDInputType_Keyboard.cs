@@ -36,8 +36,8 @@ public class RDInputType_Keyboard : RDInputType
 		get
 		{
 			// While the pause menu is active, mouse clicks are ignored for the main button so that
-			// they reach the menu; keys still count.
-			return !scrController.instance.pauseMenu.isActiveAndEnabled;
+			// they reach the menu; keys still count. With no controller there is no menu.
+			return scrController.instance == null || !scrController.instance.pauseMenu.isActiveAndEnabled;
 		}
 	}
 

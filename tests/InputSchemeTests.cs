@@ -27,6 +27,9 @@ public class InputSchemeTests
 		Assert.True(second.WentUp());
 		Input.SetFrame(KeyCode.Mouse1, KeyCode.Space);
 		Assert.True(second.WentDown());
+		scrController.instance = null;
+		Input.SetFrame(KeyCode.Mouse0);
+		Assert.True(first.WentDown());
 	}
 
 	[Fact]
