@@ -44,9 +44,7 @@ public class RDInputType_Keyboard : RDInputType
 	public override bool IsDown()
 	{
 		// Mouse and keys are combined with OR, so either one alone counts as held.
-		bool flag = Input.GetKey(this.currentMouseKey) && this.mouseButtonsAvailable;
-		bool flag2 = RDInput.CheckForStateInKeys(this.currentMainKeys, RDInput.ButtonState.IsDown);
-		return flag || flag2;
+		return (Input.GetKey(this.currentMouseKey) && this.mouseButtonsAvailable) || RDInput.CheckForStateInKeys(this.currentMainKeys, RDInput.ButtonState.IsDown);
 	}
 
 	public override bool WentDown()
