@@ -101,21 +101,6 @@ public class RDInputType_Joystick : RDInputType
 		}
 	}
 
-	public override bool Equals(object obj)
-	{
-		return base.Equals(obj);
-	}
-
-	public override int GetHashCode()
-	{
-		return base.GetHashCode();
-	}
-
-	public override string ToString()
-	{
-		return base.ToString();
-	}
-
 	/// <summary>
 	/// The main button reads a different set of actions depending on whether gameplay is running;
 	/// outside it only the menu action counts.
@@ -142,11 +127,6 @@ public class RDInputType_Joystick : RDInputType
 	public override bool WentUp()
 	{
 		return this.Main(RDInput.ButtonState.WentUp);
-	}
-
-	public override void Update()
-	{
-		base.Update();
 	}
 
 	private Player player;
